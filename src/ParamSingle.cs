@@ -7,7 +7,7 @@ namespace ServoConfig
     public partial class ParamSingle : Form
     {
     #region Defining global variables and initialization guidelines
-        public int P4_num = 64;                         //Number of P4 parameters
+        public int P4_num = 38;                         //Number of P4 parameters
         public int P3_num = 46;
         public int PA_num = 103;
         MainWindow parent;      //Parent form-
