@@ -69,6 +69,7 @@ namespace ServoConfig
             if (canSend())
             {
                 int g = tabParam.SelectedIndex;
+                grids[g].EndEdit();     //A value still being typed counts too
                 // 0x10 write: first register, number of registers, byte count, then each value
                 // high byte first.
                 byte[] write_send = new byte[7 + 2 * param_num[g]];
@@ -151,14 +152,15 @@ namespace ServoConfig
 
         /// <summary>
         /// Value i of a read reply is the signed 16-bit number in bytes 3 + 2i (high) and 4 + 2i
-        /// (low). A shorter buffer, from a short file, fills only the rows it holds.
+        /// (low). A shorter buffer, from a short file, fills only the rows it holds. The cells hold
+        /// text, so that any typed text is kept and Write can refuse what is not a number.
         /// </summary>
         private void showParam(int g)
         {
             byte[] rcv = g == 0 ? parent.readpa_rcv : g == 1 ? parent.readp3_rcv : parent.readp4_rcv;
             for (int i = 0; i < param_num[g] && 4 + 2 * i < rcv.Length; i++)
             {
-                grids[g].Rows[i].Cells[1].Value = (short)(rcv[3 + 2 * i] << 8 | rcv[4 + 2 * i]);
+                grids[g].Rows[i].Cells[1].Value = ((short)(rcv[3 + 2 * i] << 8 | rcv[4 + 2 * i])).ToString();
             }
         }
     #endregion

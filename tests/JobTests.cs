@@ -20,7 +20,8 @@ namespace ServoConfig.Tests
 
         /// <summary>
         /// Shows a main window and answers the port dialog that opens by itself: OK with the
-        /// address, or Cancel for null; then waits for the connect attempt to end.
+        /// address, or Cancel for null; then waits for the connect attempt to end, up to onReceive's
+        /// last step.
         /// </summary>
         static MainWindow Start(string address)
         {
@@ -38,7 +39,7 @@ namespace ServoConfig.Tests
                 }
             });
             mw.Show();
-            Assert.IsTrue(Ui.WaitFor(() => answered && (address == null || Status(mw) == Online || Status(mw) == Offline)));
+            Assert.IsTrue(Ui.WaitFor(() => answered && (address == null || Status(mw) == Offline || (Status(mw) == Online && mw.keyValue == KeyValue.Ignore))));
             return mw;
         }
 
@@ -60,6 +61,16 @@ namespace ServoConfig.Tests
         {
             Ui.Get<TabControl>(mw.pChild, "tabParam").SelectedIndex = group;
             return Ui.Get<DataGridView>(mw.pChild, new[] { "gridPA", "gridP3", "gridP4" }[group]);
+        }
+
+        /// <summary>
+        /// Types text into a value cell, as a user does, and leaves the edit open.
+        /// </summary>
+        static void TypeCell(DataGridView grid, int row, string text)
+        {
+            grid.CurrentCell = grid.Rows[row].Cells[1];
+            grid.BeginEdit(true);
+            grid.EditingControl.Text = text;
         }
 
         /// <summary>
@@ -153,14 +164,14 @@ namespace ServoConfig.Tests
             DataGridView p3 = Grid(mw, 1);
             Assert.AreEqual("P3 parameters read successfully", Exchange(mw, "button_Read"));
             Assert.AreEqual("P3-45", p3.Rows[45].Cells[0].Value);
-            Assert.AreEqual(0, p3.Rows[45].Cells[1].Value);
+            Assert.AreEqual("0", p3.Rows[45].Cells[1].Value);
 
-            p3.Rows[45].Cells[1].Value = "-1234";
-            p3.Rows[0].Cells[1].Value = "32767";
+            TypeCell(p3, 0, "32767");
+            TypeCell(p3, 45, "-1234");
             Assert.AreEqual("P3 parameters written successfully", Exchange(mw, "button_Write"));
             p3.Rows[45].Cells[1].Value = "0";
             Assert.AreEqual("P3 parameters read successfully", Exchange(mw, "button_Read"));
-            Assert.AreEqual(new short[] { 32767, -1234 }, new[] { p3.Rows[0].Cells[1].Value, p3.Rows[45].Cells[1].Value });
+            Assert.AreEqual(new[] { "32767", "-1234" }, new[] { p3.Rows[0].Cells[1].Value, p3.Rows[45].Cells[1].Value });
             Assert.AreEqual(WhichParam.Nothing, mw.pChild.whichParam);
         }
 
@@ -171,7 +182,7 @@ namespace ServoConfig.Tests
             Ui.Click(mw, "toolEditparam");
             Assert.AreEqual("PA parameters read successfully", Exchange(mw, "button_Read"));
             List<string> seen = new List<string>();
-            Grid(mw, 0).Rows[102].Cells[1].Value = "70000";
+            TypeCell(Grid(mw, 0), 102, "70000");
             Ui.OnMessage(seen);
             Ui.Click(mw.pChild, "button_Write");
             Assert.IsFalse(mw.isDoing);
@@ -203,7 +214,7 @@ namespace ServoConfig.Tests
             File.WriteAllBytes(path, file);
             Ui.ChooseFile(Ui.Get<OpenFileDialog>(mw, "openParamDialog"), path);
             Ui.Click(mw, "openParamFile");
-            Assert.AreEqual(new short[] { 0x1234, -2, 256 },
+            Assert.AreEqual(new[] { "4660", "-2", "256" },
                 new[] { Grid(mw, 0).Rows[0].Cells[1].Value, Grid(mw, 1).Rows[45].Cells[1].Value, Grid(mw, 2).Rows[37].Cells[1].Value });
             Assert.AreEqual(1, mw.read_flag);
         }
@@ -218,7 +229,7 @@ namespace ServoConfig.Tests
             {
                 Ui.Click(mw.jogMode, button);
                 StringAssert.StartsWith("Status: Send", status.Text, button);
-                Assert.IsTrue(Ui.WaitFor(() => status.Text == "Status: Received feedback from servo Jog command......"), button);
+                Assert.IsTrue(Ui.WaitFor(() => status.Text == "Status: Received feedback from servo Jog command......" && mw.keyValue == KeyValue.Ignore), button);
             }
         }
 
@@ -268,15 +279,15 @@ namespace ServoConfig.Tests
             StringAssert.EndsWith("Writing the3parameter. \r\nWrite3parameter complete. \r\n", ps.ParamEditLog.Text);
 
             Ui.Click(mw, "editParam");
-            short[] read = new short[3];
+            string[] read = new string[3];
             int[] rows = { 7, 45, 37 };
             for (int g = 0; g < 3; g++)
             {
                 DataGridView grid = Grid(mw, g);
                 Assert.AreEqual(new[] { "PA", "P3", "P4" }[g] + " parameters read successfully", Exchange(mw, "button_Read"));
-                read[g] = (short)grid.Rows[rows[g]].Cells[1].Value;
+                read[g] = (string)grid.Rows[rows[g]].Cells[1].Value;
             }
-            Assert.AreEqual(new short[] { -300, 42, 9 }, read);
+            Assert.AreEqual(new[] { "-300", "42", "9" }, read);
         }
 
         [Test]
