@@ -86,7 +86,7 @@ namespace ServoConfig
 			this.MinimizeBox = false;
 			this.Name = "About";
 			this.ShowInTaskbar = false;
-			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
 			this.Text = "About";
 			this.ResumeLayout(false);
 			this.PerformLayout();

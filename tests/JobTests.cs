@@ -214,6 +214,7 @@ namespace ServoConfig.Tests
             File.WriteAllBytes(path, file);
             Ui.ChooseFile(Ui.Get<OpenFileDialog>(mw, "openParamDialog"), path);
             Ui.Click(mw, "openParamFile");
+            File.Delete(path);
             Assert.AreEqual(new[] { "4660", "-2", "256" },
                 new[] { Grid(mw, 0).Rows[0].Cells[1].Value, Grid(mw, 1).Rows[45].Cells[1].Value, Grid(mw, 2).Rows[37].Cells[1].Value });
             Assert.AreEqual(1, mw.read_flag);
