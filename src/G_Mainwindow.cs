@@ -354,11 +354,17 @@ namespace ServoConfig
             mscom.Write(sendarr, 0, (length));
         }
         /// <summary>
-        /// Runs on the serial port's thread. Each case appends the available bytes at rcvIndex and
-        /// acts once the expected length is reached exactly.
+        /// DataReceived comes on the serial port's thread; the reply is handled on the window's own
+        /// thread, which owns the controls and the timers. Each case appends the available bytes at
+        /// rcvIndex and acts once the expected length is reached exactly.
         /// </summary>
         private void onReceive(object sender, EventArgs e)
         {
+            if (this.InvokeRequired)
+            {
+                this.BeginInvoke(new EventHandler(onReceive), sender, e);
+                return;
+            }
             // Check the amount of data received in the buffer
             int receiveLength = mscom.BytesToRead;
             switch (this.keyValue)
@@ -368,9 +374,9 @@ namespace ServoConfig
                     this.rcvIndex += receiveLength;
                     if (rcvIndex == 7)
                     {
-                        // The reply must start with 0x01 and function code 0x03, otherwise it is
-                        // not accepted as a connection.
-                        if (connect_rcv[0] == 0x01 && connect_rcv[1] == 0x03)
+                        // The reply must start with the slave address and function code 0x03,
+                        // otherwise it is not accepted as a connection.
+                        if (connect_rcv[0] == (byte)this.slaveaddr && connect_rcv[1] == 0x03)
                         {
                             this.connect_flag = true;
                             this.timer_connect_check.Stop();
@@ -378,7 +384,11 @@ namespace ServoConfig
                             this.keyValue = KeyValue.Ignore;
                         }
                         else
+                        {
+                            // Bytes that follow start a new reply.
+                            this.rcvIndex = 0;
                             return;
+                        }
                     }
                     break;
                 case KeyValue.Readpa:
@@ -550,13 +560,13 @@ namespace ServoConfig
                 string filename = this.openParamDialog.FileName;
                 // A .par file holds the PA, P3 and P4 blocks back to back in this order: 211 + 97
                 // + 81 = 389 bytes.
-                FileStream fs = new FileStream(filename, FileMode.Open, FileAccess.ReadWrite);
+                FileStream fs = new FileStream(filename, FileMode.Open, FileAccess.Read);
                 BinaryReader br = new BinaryReader(fs);
-                // ReadBytes returns fewer bytes on a short file, and the buffer is replaced by
-                // that shorter array.
-                this.readpa_rcv = br.ReadBytes(this.readpa_rcv.Length);
-                this.readp3_rcv = br.ReadBytes(this.readp3_rcv.Length);
-                this.readp4_rcv = br.ReadBytes(this.readp4_rcv.Length);
+                // ReadBytes returns fewer bytes on a short file; they are copied into the front of
+                // the buffer, which keeps its length for the drive's replies.
+                br.ReadBytes(this.readpa_rcv.Length).CopyTo(this.readpa_rcv, 0);
+                br.ReadBytes(this.readp3_rcv.Length).CopyTo(this.readp3_rcv, 0);
+                br.ReadBytes(this.readp4_rcv.Length).CopyTo(this.readp4_rcv, 0);
                 br.Close();
                 fs.Close();
                 // The window is shown before reloadData so that it displays the loaded buffers.

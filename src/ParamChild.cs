@@ -40,7 +40,6 @@ namespace ServoConfig
         private void ParamChild_Load(object sender, EventArgs e)
         {
             parent = (MainWindow)this.MdiParent;
-            Control.CheckForIllegalCrossThreadCalls = false; //onReceive calls in from the serial port's thread
             grids = new DataGridView[] { gridPA, gridP3, gridP4 };
             for (int g = 0; g < grids.Length; g++)
             {
@@ -152,8 +151,8 @@ namespace ServoConfig
 
         /// <summary>
         /// Value i of a read reply is the signed 16-bit number in bytes 3 + 2i (high) and 4 + 2i
-        /// (low). A shorter buffer, from a short file, fills only the rows it holds. The cells hold
-        /// text, so that any typed text is kept and Write can refuse what is not a number.
+        /// (low). The cells hold text, so that any typed text is kept and Write can refuse what is
+        /// not a number.
         /// </summary>
         private void showParam(int g)
         {

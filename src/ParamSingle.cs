@@ -368,7 +368,7 @@ namespace ServoConfig
                 openSParamDialog.Filter = "Open parameters(*.spar)|*.spar";
                 if (openSParamDialog.ShowDialog() == DialogResult.OK)
                 {
-                    FileStream myFs = new FileStream(openSParamDialog.FileName, System.IO.FileMode.Open, System.IO.FileAccess.ReadWrite);
+                    FileStream myFs = new FileStream(openSParamDialog.FileName, System.IO.FileMode.Open, System.IO.FileAccess.Read);
                     BinaryReader mybw = new BinaryReader(myFs);
 
                     // ReadBytes returns fewer than 1000 bytes on a short file, and the loop below

@@ -1,7 +1,8 @@
 // Stand-in for the serial port and the servo drive on it, compiled into the program when it is
 // not built on Windows: Mono's own SerialPort cannot run this program, and no drive is attached
-// here. It lists one port, COM1; on it a drive with slave address 1 keeps a table of 16-bit
-// holding registers and answers the Modbus RTU requests written to it (0x03, 0x06, 0x10).
+// here. It lists one port, COM1; on it a drive with slave address 1 (driveAddress, which a real
+// drive has as a setting of its own) keeps a table of 16-bit holding registers and answers the
+// Modbus RTU requests written to it (0x03, 0x06, 0x10).
 // A reply arrives as from a real line: after its bytes' time at BaudRate, on another thread,
 // followed by DataReceived. A frame with a wrong CRC or another address gets no answer.
 using System.Collections.Generic;
@@ -12,7 +13,7 @@ namespace System.IO.Ports
     public class SerialPort
     {
         private const string drivePort = "COM1";
-        private const byte driveAddress = 1;
+        private byte driveAddress = 1;
         private ushort[] registers = new ushort[0x10000];
         private List<byte> input = new List<byte>();
 

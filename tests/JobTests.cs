@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using NUnit.Framework;
 
@@ -110,7 +111,7 @@ namespace ServoConfig.Tests
         }
 
         [Test]
-        public void J2_ConnectsOnlineWithAddress1AndTimesOutWithAnother()
+        public void J2_ConnectsOnlineAtTheDrivesAddressAndTimesOutAtAnother()
         {
             MainWindow mw = Start("1");
             Assert.AreEqual(Online, Status(mw));
@@ -129,6 +130,18 @@ namespace ServoConfig.Tests
             Assert.IsFalse(mw.connect_flag);
             Assert.IsTrue(Ui.WaitFor(() => Status(mw) == Offline));
             Assert.IsFalse(mw.connect_flag);
+
+            // A drive set to address 2 answers with its own address, on the port's thread; the
+            // window takes the reply on its own.
+            object port = Ui.Get<object>(mw, "mscom");
+            port.GetType().GetField("driveAddress", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(port, (byte)2);
+            List<int> threads = new List<int>();
+            Ui.Get<ToolStripStatusLabel>(mw, "mainStatuslab2").TextChanged += delegate { threads.Add(Thread.CurrentThread.ManagedThreadId); };
+            Ui.OnDialog(d => Ui.Click(d, "btn_ok"));
+            Ui.Click(mw, "comSet");
+            Assert.IsTrue(Ui.WaitFor(() => Status(mw) == Online));
+            Assert.IsTrue(mw.connect_flag);
+            Assert.AreEqual(new[] { Thread.CurrentThread.ManagedThreadId, Thread.CurrentThread.ManagedThreadId }, threads);
         }
 
         [Test]
@@ -205,7 +218,7 @@ namespace ServoConfig.Tests
         [Test]
         public void J4_ParameterFileIsShownInTheTables()
         {
-            MainWindow mw = Start(null);
+            MainWindow mw = Start("1");
             byte[] file = new byte[389];
             file[3] = 0x12; file[4] = 0x34;                 // PA-0
             file[211 + 3 + 2 * 45] = 0xFF; file[211 + 4 + 2 * 45] = 0xFE;    // P3-45
@@ -214,10 +227,19 @@ namespace ServoConfig.Tests
             File.WriteAllBytes(path, file);
             Ui.ChooseFile(Ui.Get<OpenFileDialog>(mw, "openParamDialog"), path);
             Ui.Click(mw, "openParamFile");
-            File.Delete(path);
             Assert.AreEqual(new[] { "4660", "-2", "256" },
                 new[] { Grid(mw, 0).Rows[0].Cells[1].Value, Grid(mw, 1).Rows[45].Cells[1].Value, Grid(mw, 2).Rows[37].Cells[1].Value });
             Assert.AreEqual(1, mw.read_flag);
+
+            // A short file leaves the reply buffers their length, so the drive's replies still fit.
+            File.WriteAllBytes(path, file.Take(100).ToArray());
+            Ui.ChooseFile(Ui.Get<OpenFileDialog>(mw, "openParamDialog"), path);
+            Ui.Click(mw, "openParamFile");
+            File.Delete(path);
+            Assert.AreEqual(new[] { 211, 97, 81 }, new[] { mw.readpa_rcv.Length, mw.readp3_rcv.Length, mw.readp4_rcv.Length });
+            DataGridView pa = Grid(mw, 0);
+            Assert.AreEqual("PA parameters read successfully", Exchange(mw, "button_Read"));
+            Assert.AreEqual("0", pa.Rows[0].Cells[1].Value);
         }
 
         [Test]
