@@ -103,7 +103,18 @@ namespace ServoConfig.Tests
                     + " " + Ui.Get<ToolStrip>(mw, "mainTool").Items.OfType<ToolStripButton>().Count()
                     + " " + Ui.Get<ToolStripStatusLabel>(mw, "mainStatuslab1").Text + " " + Status(mw) + " " + d.GetType().Name;
                 Ui.Click(d, "cancel");
-                mw.BeginInvoke(new MethodInvoker(mw.Close));
+                // The main window closes only once the dialog's modal loop has returned (comFunc
+                // then disposes it): closed inside that loop, Mono's Application.Run may never end.
+                System.Windows.Forms.Timer close = new System.Windows.Forms.Timer();
+                close.Tick += delegate
+                {
+                    if (d.IsDisposed)
+                    {
+                        close.Dispose();
+                        mw.Close();
+                    }
+                };
+                close.Start();
             });
             typeof(MainWindow).Assembly.GetType("ServoConfig.Program")
                 .GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
