@@ -30,7 +30,7 @@ namespace ServoConfig
 		/// Port names are read once, when the dialog is constructed, so a port attached later
 		/// appears only in a new ComSet.
 		/// </summary>
-		string[] available_spectrometers = System.IO.Ports.SerialPort.GetPortNames();
+		string[] available_ports = System.IO.Ports.SerialPort.GetPortNames();
 		
 		/// <summary>
 		/// Required designer variable.
@@ -51,7 +51,7 @@ namespace ServoConfig
 			//Port combobox Add "COM1";"COM2",.....
 			cbPort.DropDownStyle=ComboBoxStyle.DropDownList;
 			if(cbPort.Items.Count==0)
-				cbPort.Items.AddRange(available_spectrometers);
+				cbPort.Items.AddRange(available_ports);
 			// With no serial ports present nothing is selected, so cbPort.SelectedItem stays null.
 			if(cbPort.Items.Count!=0)
 				cbPort.SelectedIndex=0;
