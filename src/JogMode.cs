@@ -61,9 +61,9 @@ namespace ServoConfig
 
 		private void button_servoON_Click(object sender, EventArgs e)
 		{
-			short data90,data91;
-			data90 = 0xB5;//181
-			data91 = 0x1;//1
+			short address,value;
+			address = 0xB5;//181
+			value = 0x1;//1
 
 			if (parent.connect_flag == true)
 			{
@@ -78,16 +78,16 @@ namespace ServoConfig
 				    byte temp;
 				    byte temp1;
 
-				    // The shared frame holds two 16-bit values, high byte first: data90 in bytes
-				    // 2-3 and data91 in bytes 7-8. The other bytes of writeJog_send are left as
-				    // they were.
-				    temp = (byte)data90;
-				    temp1 = (byte)(data90 >> 8);
+				    // The shared frame holds two 16-bit values, high byte first: the register
+				    // address in bytes 2-3 and its value in bytes 7-8. The other bytes of
+				    // writeJog_send are left as they were.
+				    temp = (byte)address;
+				    temp1 = (byte)(address >> 8);
                     parent.writeJog_send[2] = temp1;
                     parent.writeJog_send[3] = temp;
 
-				    temp = (byte)data91;
-				    temp1 = (byte)(data91 >> 8);
+				    temp = (byte)value;
+				    temp1 = (byte)(value >> 8);
                     parent.writeJog_send[7] = temp1;
                     parent.writeJog_send[8] = temp;
 				
@@ -106,10 +106,10 @@ namespace ServoConfig
 
 		private void button_servoOFF_Click(object sender, EventArgs e)
 		{
-			short data90,data91;
-			// This uses the same data90 as servo enable; only data91 differs, 0 here against 1.
-			data90 = 0xB5;//181
-			data91 = 0;
+			short address,value;
+			// This uses the same address as servo enable; only the value differs, 0 here against 1.
+			address = 0xB5;//181
+			value = 0;
 
 			if (parent.connect_flag == true)
 			{
@@ -122,13 +122,13 @@ namespace ServoConfig
 				    byte temp;
 				    byte temp1;
 
-				    temp = (byte)data90;
-				    temp1 = (byte)(data90 >> 8);
+				    temp = (byte)address;
+				    temp1 = (byte)(address >> 8);
 				    parent.writeJog_send[2]=temp1;
 				    parent.writeJog_send[3]=temp;
 
-				    temp = (byte)data91;
-				    temp1 = (byte)(data91 >> 8);
+				    temp = (byte)value;
+				    temp1 = (byte)(value >> 8);
 				    parent.writeJog_send[7] = temp1;
 				    parent.writeJog_send[8] = temp;
 				
@@ -146,9 +146,9 @@ namespace ServoConfig
 
 		private void button_jogmod_Click(object sender, System.EventArgs e)
 		{
-			short data90,data91;
-			data90 = 400;//400
-			data91 = 0x80;//128
+			short address,value;
+			address = 400;//400
+			value = 0x80;//128
 
 			if (parent.connect_flag == true)
 			{
@@ -162,13 +162,13 @@ namespace ServoConfig
 				    byte temp1;
 
 				    // 400 is 0x0190, so byte 2 gets 0x01 and byte 3 gets 0x90.
-				    temp = (byte)data90;
-				    temp1 = (byte)(data90 >> 8);
+				    temp = (byte)address;
+				    temp1 = (byte)(address >> 8);
 				    parent.writeJog_send[2]=temp1;
 				    parent.writeJog_send[3]=temp;
 
-				    temp = (byte)data91;
-				    temp1 = (byte)(data91 >> 8);
+				    temp = (byte)value;
+				    temp1 = (byte)(value >> 8);
 				    parent.writeJog_send[7] = temp1;
 				    parent.writeJog_send[8] = temp;
 				
@@ -186,9 +186,9 @@ namespace ServoConfig
 
 		private void button_setSpeed_Click(object sender, EventArgs e)
 		{
-			short data90;
+			short address;
 			short speed;
-			data90 = 149;
+			address = 149;
 			if (parent.connect_flag == true)
 			{
 			    if (parent.isDoing == true)
@@ -203,8 +203,8 @@ namespace ServoConfig
 				    // Bytes 2-3 are written before the speed is checked. A rejected speed leaves
 				    // them changed but sends nothing, and every handler rewrites them before its
 				    // own send.
-				    temp = (byte)data90;
-				    temp1 = (byte)(data90 >> 8);
+				    temp = (byte)address;
+				    temp1 = (byte)(address >> 8);
                     parent.writeJog_send[2] = temp1;
                     parent.writeJog_send[3] = temp;
 
@@ -246,11 +246,11 @@ namespace ServoConfig
 
 		private void button_start_Click(object sender, EventArgs e)
 		{
-			short data90,data91;
-			// Forward, reverse and stop share this data90 and differ only in data91: 0x20, 0x40
+			short address,value;
+			// Forward, reverse and stop share this address and differ only in the value: 0x20, 0x40
 			// and 0.
-			data90 = 0x191;//401
-			data91 = 0x20;//32
+			address = 0x191;//401
+			value = 0x20;//32
 
 			if (parent.connect_flag == true)
 			{
@@ -263,13 +263,13 @@ namespace ServoConfig
 				    byte temp;
 				    byte temp1;
 
-				    temp = (byte)data90;
-				    temp1 = (byte)(data90 >> 8);
+				    temp = (byte)address;
+				    temp1 = (byte)(address >> 8);
                     parent.writeJog_send[2] = temp1;
                     parent.writeJog_send[3] = temp;
 
-				    temp = (byte)data91;
-				    temp1 = (byte)(data91 >> 8);
+				    temp = (byte)value;
+				    temp1 = (byte)(value >> 8);
                     parent.writeJog_send[7] = temp1;
                     parent.writeJog_send[8] = temp;
 				
@@ -287,9 +287,9 @@ namespace ServoConfig
 
 		private void button_start_N_Click(object sender, System.EventArgs e)
 		{
-			short data90,data91;
-			data90 = 0x191;//401
-			data91 = 0x40;//64
+			short address,value;
+			address = 0x191;//401
+			value = 0x40;//64
 
 			if (parent.connect_flag == true)
 			{
@@ -302,13 +302,13 @@ namespace ServoConfig
 				    byte temp;
 				    byte temp1;
 
-				    temp = (byte)data90;
-				    temp1 = (byte)(data90 >> 8);
+				    temp = (byte)address;
+				    temp1 = (byte)(address >> 8);
                     parent.writeJog_send[2] = temp1;
                     parent.writeJog_send[3] = temp;
 
-				    temp = (byte)data91;
-				    temp1 = (byte)(data91 >> 8);
+				    temp = (byte)value;
+				    temp1 = (byte)(value >> 8);
                     parent.writeJog_send[7] = temp1;
                     parent.writeJog_send[8] = temp;
 				
@@ -326,9 +326,9 @@ namespace ServoConfig
 
 		private void button_stop_Click(object sender, System.EventArgs e)
 		{
-			short data90,data91;
-			data90 = 0x191;//401
-			data91 = 0x0;//0
+			short address,value;
+			address = 0x191;//401
+			value = 0x0;//0
 
 			if (parent.connect_flag == true)
 			{
@@ -341,13 +341,13 @@ namespace ServoConfig
 				    byte temp;
 				    byte temp1;
 
-				    temp = (byte)data90;
-				    temp1 = (byte)(data90 >> 8);
+				    temp = (byte)address;
+				    temp1 = (byte)(address >> 8);
                     parent.writeJog_send[2] = temp1;
                     parent.writeJog_send[3] = temp;
 
-				    temp = (byte)data91;
-				    temp1 = (byte)(data91 >> 8);
+				    temp = (byte)value;
+				    temp1 = (byte)(value >> 8);
                     parent.writeJog_send[7] = temp1;
                     parent.writeJog_send[8] = temp;
 				
