@@ -75,21 +75,14 @@ namespace ServoConfig
 			    }
 			    else
 			    {
-				    byte temp;
-				    byte temp1;
-
 				    // The shared frame holds two 16-bit values, high byte first: the register
 				    // address in bytes 2-3 and its value in bytes 7-8. The other bytes of
 				    // writeJog_send are left as they were.
-				    temp = (byte)address;
-				    temp1 = (byte)(address >> 8);
-                    parent.writeJog_send[2] = temp1;
-                    parent.writeJog_send[3] = temp;
+                    parent.writeJog_send[2] = (byte)(address >> 8);
+                    parent.writeJog_send[3] = (byte)address;
 
-				    temp = (byte)value;
-				    temp1 = (byte)(value >> 8);
-                    parent.writeJog_send[7] = temp1;
-                    parent.writeJog_send[8] = temp;
+                    parent.writeJog_send[7] = (byte)(value >> 8);
+                    parent.writeJog_send[8] = (byte)value;
 				
 				    parent.sendData(parent.writeJog_send, KeyValue.WriteJog);
 
@@ -119,18 +112,11 @@ namespace ServoConfig
 			    }
 			    else
 			    {
-				    byte temp;
-				    byte temp1;
+				    parent.writeJog_send[2] = (byte)(address >> 8);
+				    parent.writeJog_send[3] = (byte)address;
 
-				    temp = (byte)address;
-				    temp1 = (byte)(address >> 8);
-				    parent.writeJog_send[2]=temp1;
-				    parent.writeJog_send[3]=temp;
-
-				    temp = (byte)value;
-				    temp1 = (byte)(value >> 8);
-				    parent.writeJog_send[7] = temp1;
-				    parent.writeJog_send[8] = temp;
+				    parent.writeJog_send[7] = (byte)(value >> 8);
+				    parent.writeJog_send[8] = (byte)value;
 				
 				    parent.sendData(parent.writeJog_send,KeyValue.WriteJog);
 
@@ -158,19 +144,12 @@ namespace ServoConfig
 			    }
 			    else
 			    {
-				    byte temp;
-				    byte temp1;
-
 				    // 400 is 0x0190, so byte 2 gets 0x01 and byte 3 gets 0x90.
-				    temp = (byte)address;
-				    temp1 = (byte)(address >> 8);
-				    parent.writeJog_send[2]=temp1;
-				    parent.writeJog_send[3]=temp;
+				    parent.writeJog_send[2] = (byte)(address >> 8);
+				    parent.writeJog_send[3] = (byte)address;
 
-				    temp = (byte)value;
-				    temp1 = (byte)(value >> 8);
-				    parent.writeJog_send[7] = temp1;
-				    parent.writeJog_send[8] = temp;
+				    parent.writeJog_send[7] = (byte)(value >> 8);
+				    parent.writeJog_send[8] = (byte)value;
 				
 				    parent.sendData(parent.writeJog_send,KeyValue.WriteJog);
 
@@ -197,16 +176,11 @@ namespace ServoConfig
 			    }
 			    else
 			    {
-				    byte temp;
-				    byte temp1;
-
 				    // Bytes 2-3 are written before the speed is checked. A rejected speed leaves
 				    // them changed but sends nothing, and every handler rewrites them before its
 				    // own send.
-				    temp = (byte)address;
-				    temp1 = (byte)(address >> 8);
-                    parent.writeJog_send[2] = temp1;
-                    parent.writeJog_send[3] = temp;
+                    parent.writeJog_send[2] = (byte)(address >> 8);
+                    parent.writeJog_send[3] = (byte)address;
 
                     // Empty text and values past 32767 fail here and get the same message as
                     // out-of-range speeds.
@@ -224,10 +198,8 @@ namespace ServoConfig
 					    }
 					    else
 					    {
-						    temp = (byte)speed;
-						    temp1 = (byte)((speed)>>8);
-                            parent.writeJog_send[7] = temp1;
-                            parent.writeJog_send[8] = temp;
+                            parent.writeJog_send[7] = (byte)(speed >> 8);
+                            parent.writeJog_send[8] = (byte)speed;
 				
 						    parent.sendData(parent.writeJog_send,KeyValue.WriteJog);
 
@@ -260,18 +232,11 @@ namespace ServoConfig
 			    }
 			    else
 			    {
-				    byte temp;
-				    byte temp1;
+                    parent.writeJog_send[2] = (byte)(address >> 8);
+                    parent.writeJog_send[3] = (byte)address;
 
-				    temp = (byte)address;
-				    temp1 = (byte)(address >> 8);
-                    parent.writeJog_send[2] = temp1;
-                    parent.writeJog_send[3] = temp;
-
-				    temp = (byte)value;
-				    temp1 = (byte)(value >> 8);
-                    parent.writeJog_send[7] = temp1;
-                    parent.writeJog_send[8] = temp;
+                    parent.writeJog_send[7] = (byte)(value >> 8);
+                    parent.writeJog_send[8] = (byte)value;
 				
 				    parent.sendData(parent.writeJog_send,KeyValue.WriteJog);
 
@@ -299,18 +264,11 @@ namespace ServoConfig
 			    }
 			    else
 			    {
-				    byte temp;
-				    byte temp1;
+                    parent.writeJog_send[2] = (byte)(address >> 8);
+                    parent.writeJog_send[3] = (byte)address;
 
-				    temp = (byte)address;
-				    temp1 = (byte)(address >> 8);
-                    parent.writeJog_send[2] = temp1;
-                    parent.writeJog_send[3] = temp;
-
-				    temp = (byte)value;
-				    temp1 = (byte)(value >> 8);
-                    parent.writeJog_send[7] = temp1;
-                    parent.writeJog_send[8] = temp;
+                    parent.writeJog_send[7] = (byte)(value >> 8);
+                    parent.writeJog_send[8] = (byte)value;
 				
 				    parent.sendData(parent.writeJog_send,KeyValue.WriteJog);
 
@@ -338,18 +296,11 @@ namespace ServoConfig
 			    }
 			    else
 			    {
-				    byte temp;
-				    byte temp1;
+                    parent.writeJog_send[2] = (byte)(address >> 8);
+                    parent.writeJog_send[3] = (byte)address;
 
-				    temp = (byte)address;
-				    temp1 = (byte)(address >> 8);
-                    parent.writeJog_send[2] = temp1;
-                    parent.writeJog_send[3] = temp;
-
-				    temp = (byte)value;
-				    temp1 = (byte)(value >> 8);
-                    parent.writeJog_send[7] = temp1;
-                    parent.writeJog_send[8] = temp;
+                    parent.writeJog_send[7] = (byte)(value >> 8);
+                    parent.writeJog_send[8] = (byte)value;
 				
 				    parent.sendData(parent.writeJog_send,KeyValue.WriteJog);
 
