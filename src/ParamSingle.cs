@@ -87,18 +87,13 @@ namespace ServoConfig
             ParamEditLog.AppendText("Address PA-" + address + ";  ");
             // The address is split big-endian: high byte first. PA addresses are stored without an
             // offset, so they stay below 256.
-            byte address_l = (byte)address;
-            byte address_h = (byte)(address >>= 8);
-            write_param_store[4 * param_index + 1] = address_h;
-            write_param_store[4 * param_index + 2] = address_l;
+            write_param_store[4 * param_index + 1] = (byte)(address >> 8);
+            write_param_store[4 * param_index + 2] = (byte)address;
             ParamEditLog.AppendText("parameter value：" + value + "\r\n");
             // The value is stored as its two's-complement bytes; for example -2 becomes 0xFF,
             // 0xFE.
-            byte value_l = (byte)value;
-            byte value_h = (byte)(value >>= 8);
-
-            write_param_store[4 * param_index + 3] = value_h;
-            write_param_store[4 * param_index + 4] = value_l;
+            write_param_store[4 * param_index + 3] = (byte)(value >> 8);
+            write_param_store[4 * param_index + 4] = (byte)value;
 
             param_index++;
             // The count byte is updated after the entry bytes are written, so DisplayCache never
@@ -144,16 +139,11 @@ namespace ServoConfig
             // P3 addresses are offset by 256; for example P3-5 is stored as 261, which is bytes
             // 0x01 and 0x05. DisplayCache uses this offset to tell the groups apart.
             address = (ushort)(address + 256);
-            byte address_l = (byte)address;
-            byte address_h = (byte)(address >>= 8);
-            write_param_store[4 * param_index + 1] = address_h;
-            write_param_store[4 * param_index + 2] = address_l;
+            write_param_store[4 * param_index + 1] = (byte)(address >> 8);
+            write_param_store[4 * param_index + 2] = (byte)address;
             ParamEditLog.AppendText("parameter value：" + value + "\r\n");
-            byte value_l = (byte)value;
-            byte value_h = (byte)(value >>= 8);
-
-            write_param_store[4 * param_index + 3] = value_h;
-            write_param_store[4 * param_index + 4] = value_l;
+            write_param_store[4 * param_index + 3] = (byte)(value >> 8);
+            write_param_store[4 * param_index + 4] = (byte)value;
 
             param_index++;
             write_param_store[0] = param_index;
@@ -193,16 +183,11 @@ namespace ServoConfig
             // P4 addresses are offset by 512; for example P4-10 is stored as 522, which is bytes
             // 0x02 and 0x0A.
             address = (ushort)(address + 512);
-            byte address_l = (byte)address;
-            byte address_h = (byte)(address >>= 8);
-            write_param_store[4 * param_index + 1] = address_h;
-            write_param_store[4 * param_index + 2] = address_l;
+            write_param_store[4 * param_index + 1] = (byte)(address >> 8);
+            write_param_store[4 * param_index + 2] = (byte)address;
             ParamEditLog.AppendText("parameter value：" + value + "\r\n");
-            byte value_l = (byte)value;
-            byte value_h = (byte)(value >>= 8);
-
-            write_param_store[4 * param_index + 3] = value_h;
-            write_param_store[4 * param_index + 4] = value_l;
+            write_param_store[4 * param_index + 3] = (byte)(value >> 8);
+            write_param_store[4 * param_index + 4] = (byte)value;
 
             param_index++;
             write_param_store[0] = param_index;
