@@ -354,14 +354,14 @@ namespace ServoConfig
                 if (openSParamDialog.ShowDialog() == DialogResult.OK)
                 {
                     FileStream myFs = new FileStream(openSParamDialog.FileName, System.IO.FileMode.Open, System.IO.FileAccess.Read);
-                    BinaryReader mybw = new BinaryReader(myFs);
+                    BinaryReader mybr = new BinaryReader(myFs);
 
                     // ReadBytes returns fewer than 1000 bytes on a short file, and the loop below
                     // indexes from the count byte. The catch covers errors in the loop as well as
                     // errors opening the file.
-                    file_local = mybw.ReadBytes(1000);
+                    file_local = mybr.ReadBytes(1000);
 
-                    mybw.Close();
+                    mybr.Close();
                     myFs.Close();
 
                     for (int i = 0; i < file_local[0]; i++)
