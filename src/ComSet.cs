@@ -118,7 +118,7 @@ namespace ServoConfig
 		private void textBox_addr_TextChanged(object sender, EventArgs e)
 		{
 			short addr;
-			if(!Int16.TryParse(textBox_addr.Text.ToString(),out addr))
+			if(!Int16.TryParse(textBox_addr.Text,out addr))
 			{
 		        MessageBox.Show("Please enter the legal number");
 			}

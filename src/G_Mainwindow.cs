@@ -241,7 +241,7 @@ namespace ServoConfig
                     }
                     // A non-numeric address aborts before the port is opened, and it leaves
                     // slaveaddr at 0.
-                    if(!Int16.TryParse(this.comSetDialog.textBox_addr.Text.ToString(),out this.slaveaddr))
+                    if(!Int16.TryParse(this.comSetDialog.textBox_addr.Text,out this.slaveaddr))
                     {
                         MessageBox.Show("Please enter a legal number");
                         return;

@@ -184,7 +184,7 @@ namespace ServoConfig
 
                     // Empty text and values past 32767 fail here and get the same message as
                     // out-of-range speeds.
-                    if (!Int16.TryParse(textBox_setSpeed.Text.ToString(), out speed))
+                    if (!Int16.TryParse(textBox_setSpeed.Text, out speed))
 				    {
 					    MessageBox.Show("Please enter the legal number");
 				    }

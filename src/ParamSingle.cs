@@ -58,7 +58,7 @@ namespace ServoConfig
             ushort address;
             short value;
 
-            if (!ushort.TryParse(PA1_NUM.Text.ToString(), out address))
+            if (!ushort.TryParse(PA1_NUM.Text, out address))
             {
                 System.Windows.Forms.MessageBox.Show("Please enter a valid number");
                 return;
@@ -69,7 +69,7 @@ namespace ServoConfig
                 return;
             }
 
-            if (!short.TryParse(PA1_VALUE.Text.ToString(), out value))
+            if (!short.TryParse(PA1_VALUE.Text, out value))
             {
                 System.Windows.Forms.MessageBox.Show("Please enter a valid number");
                 return;
@@ -112,7 +112,7 @@ namespace ServoConfig
             ushort address;
             short value;
 
-            if (!ushort.TryParse(PA3_NUM.Text.ToString(), out address))
+            if (!ushort.TryParse(PA3_NUM.Text, out address))
             {
                 System.Windows.Forms.MessageBox.Show("Please enter a valid number");
                 return;
@@ -123,7 +123,7 @@ namespace ServoConfig
                 return;
             }
 
-            if (!short.TryParse(PA3_VALUE.Text.ToString(), out value))
+            if (!short.TryParse(PA3_VALUE.Text, out value))
             {
                 System.Windows.Forms.MessageBox.Show("Please enter a valid number");
                 return;
@@ -155,7 +155,7 @@ namespace ServoConfig
             ushort address;
             short value;
 
-            if (!ushort.TryParse(PA4_NUM.Text.ToString(), out address))
+            if (!ushort.TryParse(PA4_NUM.Text, out address))
             {
                 System.Windows.Forms.MessageBox.Show("Please enter a valid number");
                 return;
@@ -166,7 +166,7 @@ namespace ServoConfig
                 return;
             }
 
-            if (!short.TryParse(PA4_VALUE.Text.ToString(), out value))
+            if (!short.TryParse(PA4_VALUE.Text, out value))
             {
                 System.Windows.Forms.MessageBox.Show("Please enter a valid number");
                 return;
