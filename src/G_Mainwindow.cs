@@ -53,18 +53,18 @@ namespace ServoConfig
         /// </summary>
         public int rcvIndex = 0;                                                        //Receiving data index
         /// <summary>
-        /// A reply counts as complete only when exactly this many bytes have arrived: 70 * 3 + 1 =
-        /// 211.
+        /// A reply counts as complete only when exactly this many bytes have arrived: address,
+        /// function code and byte count, 103 values of 2 bytes and the 2 CRC bytes, 211 in all.
         /// </summary>
-        public byte[] readpa_rcv = new byte[70 * 3 + 1];
+        public byte[] readpa_rcv = new byte[5 + 2 * 103];
         /// <summary>
-        /// Expected P3 reply length: 12 * 8 + 1 = 97 bytes.
+        /// Expected P3 reply length: 5 + 2 * 46 = 97 bytes.
         /// </summary>
-        public byte[] readp3_rcv = new byte[12 * 8 + 1];
+        public byte[] readp3_rcv = new byte[5 + 2 * 46];
         /// <summary>
-        /// Expected P4 reply length: 8 * 10 + 1 = 81 bytes.
+        /// Expected P4 reply length: 5 + 2 * 38 = 81 bytes.
         /// </summary>
-        public byte[] readp4_rcv = new byte[8 * 10 + 1];
+        public byte[] readp4_rcv = new byte[5 + 2 * 38];
         /// <summary>
         /// Shared by every write command. Each write reply is complete at 8 bytes.
         /// </summary>
