@@ -339,7 +339,7 @@ namespace ServoConfig
             UInt16 crc = crc_Result(arr);
             int length = arr.Length + 2;
             byte[] sendarr = new byte[length];
-            for (int i = 0; i < (arr.Length); i++)
+            for (int i = 0; i < arr.Length; i++)
             {
                 sendarr[i] = arr[i];
             }
@@ -347,11 +347,10 @@ namespace ServoConfig
             // sent as 0x34 then 0x12.
             for (int i = 0; i < 2; i++)
             {
-                byte low = (byte)crc;
-                sendarr[length - 2 + i] = low;
+                sendarr[length - 2 + i] = (byte)crc;
                 crc = (UInt16)(crc >> 8);
             }
-            mscom.Write(sendarr, 0, (length));
+            mscom.Write(sendarr, 0, length);
         }
         /// <summary>
         /// DataReceived comes on the serial port's thread; the reply is handled on the window's own
