@@ -371,7 +371,7 @@ namespace ServoConfig
                 case KeyValue.Connect:
                     mscom.Read(connect_rcv, rcvIndex, receiveLength);
                     this.rcvIndex += receiveLength;
-                    if (rcvIndex == 7)
+                    if (rcvIndex == connect_rcv.Length)
                     {
                         // The reply must start with the slave address and function code 0x03,
                         // otherwise it is not accepted as a connection.
