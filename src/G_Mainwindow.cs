@@ -87,7 +87,7 @@ namespace ServoConfig
         /// </summary>
         public System.Windows.Forms.Timer timer_param_rw = new System.Windows.Forms.Timer();
         private SerialPort mscom = new SerialPort();
-        /**child window*/                                                               //Subwindow
+        //Child windows
         public ParamChild pChild;                                                       
         private ComSet comSetDialog;
         public ParamSingle pSome;

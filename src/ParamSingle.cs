@@ -35,7 +35,7 @@ namespace ServoConfig
         public byte[] file_local = new byte[1000];
     #endregion
 
-    #region Initialize the
+    #region Initialize
         public ParamSingle(MainWindow parent)
         {
             InitializeComponent();
