@@ -15,8 +15,7 @@ namespace ServoConfig
             // These two calls must run before any window is created.
             Application.SetCompatibleTextRenderingDefault(false);
             // MainWindow is the MDI container that ParamSingle uses as its parent.
-            MainWindow mw = new MainWindow();
-            Application.Run(mw);
+            Application.Run(new MainWindow());
             
         }
 
