@@ -10,8 +10,8 @@ using NUnit.Framework;
 namespace ServoConfig.Tests
 {
     /// <summary>
-    /// The jobs of ../shared/JOBS.md, each through the program's own windows and handlers, against
-    /// the stand-in drive (slave address 1) behind the stand-in serial port.
+    /// The program's jobs, each through its own windows and handlers, against the stand-in drive
+    /// (slave address 1) behind the stand-in serial port.
     /// </summary>
     [TestFixture]
     public class JobTests
@@ -93,7 +93,7 @@ namespace ServoConfig.Tests
         }
 
         [Test]
-        public void J1_StartShowsMainWindowThenPortDialog()
+        public void StartShowsMainWindowThenPortDialog()
         {
             string seen = null;
             Ui.OnDialog(d =>
@@ -122,7 +122,7 @@ namespace ServoConfig.Tests
         }
 
         [Test]
-        public void J2_ConnectsOnlineAtTheDrivesAddressAndTimesOutAtAnother()
+        public void ConnectsOnlineAtTheDrivesAddressAndTimesOutAtAnother()
         {
             MainWindow mw = Start("1");
             Assert.AreEqual(Online, Status(mw));
@@ -156,7 +156,7 @@ namespace ServoConfig.Tests
         }
 
         [Test]
-        public void J2_RefusesNonNumericAddressAndMissingPort()
+        public void PortDialogRefusesNonNumericAddressAndMissingPort()
         {
             MainWindow mw = Start(null);
             List<string> seen = new List<string>();
@@ -180,7 +180,7 @@ namespace ServoConfig.Tests
         }
 
         [Test]
-        public void J3_WrittenValueComesBackOnRead()
+        public void WrittenValueComesBackOnRead()
         {
             MainWindow mw = Start("1");
             Ui.Click(mw, "editParam");
@@ -200,7 +200,7 @@ namespace ServoConfig.Tests
         }
 
         [Test]
-        public void J3_RefusesNonNumbersBusyAndOfflineAndTimesOut()
+        public void EditParametersRefusesNonNumbersBusyAndOfflineAndTimesOut()
         {
             MainWindow mw = Start("1");
             Ui.Click(mw, "toolEditparam");
@@ -227,7 +227,7 @@ namespace ServoConfig.Tests
         }
 
         [Test]
-        public void J4_ParameterFileIsShownInTheTables()
+        public void ParameterFileIsShownInTheTables()
         {
             MainWindow mw = Start("1");
             byte[] file = new byte[389];
@@ -254,7 +254,7 @@ namespace ServoConfig.Tests
         }
 
         [Test]
-        public void J5_EachJogCommandGetsTheDrivesFeedback()
+        public void EachJogCommandGetsTheDrivesFeedback()
         {
             MainWindow mw = Start("1");
             Ui.Click(mw, "toolJogMode");
@@ -268,7 +268,7 @@ namespace ServoConfig.Tests
         }
 
         [Test]
-        public void J5_RefusesOfflineAndSpeedOutOfRange()
+        public void JogRefusesOfflineAndSpeedOutOfRange()
         {
             MainWindow mw = Start(null);
             Ui.Click(mw, "toolJogMode");
@@ -297,7 +297,7 @@ namespace ServoConfig.Tests
         }
 
         [Test]
-        public void J6_CacheIsWrittenToTheDriveEntryByEntry()
+        public void CacheIsWrittenToTheDriveEntryByEntry()
         {
             MainWindow mw = Start("1");
             Ui.Click(mw, "editSome");
@@ -325,7 +325,7 @@ namespace ServoConfig.Tests
         }
 
         [Test]
-        public void J6_RangeChecksDeleteClearAndSparFile()
+        public void RangeChecksDeleteClearAndSparFile()
         {
             MainWindow mw = Start(null);
             Ui.Click(mw, "editSome");
@@ -370,7 +370,7 @@ namespace ServoConfig.Tests
         }
 
         [Test]
-        public void J7_WindowMenuArrangesTheChildWindows()
+        public void WindowMenuArrangesTheChildWindows()
         {
             MainWindow mw = Start(null);
             Ui.Click(mw, "editParam");
@@ -388,7 +388,7 @@ namespace ServoConfig.Tests
         }
 
         [Test]
-        public void J8_AboutOpensAndOkClosesIt()
+        public void AboutOpensAndOkClosesIt()
         {
             MainWindow mw = Start(null);
             Form about = null;
@@ -404,7 +404,7 @@ namespace ServoConfig.Tests
         }
 
         [Test]
-        public void J9_ClosingTheMainWindowClosesThePort()
+        public void ClosingTheMainWindowClosesThePort()
         {
             MainWindow mw = Start("1");
             Assert.IsTrue(PortOpen(mw));
